@@ -1,0 +1,10 @@
+namespace Vector.CANalyzer.NMILConfigurationDialog.Data
+{
+  public enum Bus
+  {
+    Can,
+    Lin,
+    FlexRay,
+    Most,
+  }
+}

@@ -1,0 +1,7 @@
+namespace Vector.CANalyzer.NMILConfigurationDialog.Data
+{
+  public enum DialogId
+  {
+    AutosarNM,
+  }
+}

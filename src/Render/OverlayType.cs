@@ -1,0 +1,9 @@
+namespace Vector.CANalyzer.NMILConfigurationDialog.Render
+{
+  public enum OverlayType
+  {
+    FormatError,
+    LocalError,
+    GlobalError,
+  }
+}
