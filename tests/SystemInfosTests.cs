@@ -17,5 +17,13 @@ namespace Tests
       Assert.Equal(0, SystemInfos.Instance.GetNetworkImageId(Bus.Can));
       Assert.Equal(0, SystemInfos.Instance.GetNetworkImageId((Bus)99));
     }
+
+    [Fact]
+    public void ImageTypeFollowsTheImageListAndGivesInvalidOutsideIt()
+    {
+      Assert.Equal(SystemInfos.ImgType.NetworkCAN, SystemInfos.Instance.GetImageType(0));
+      Assert.Equal(SystemInfos.ImgType.AutosarNM, SystemInfos.Instance.GetImageType(4));
+      Assert.Equal(SystemInfos.ImgType.Invalid, SystemInfos.Instance.GetImageType(-1));
+    }
   }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -90,6 +91,7 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Data
         // afterwards and keeps its colours.
         overlayGraph.DrawImage(overlayImg, new Rectangle(0, 0, overlayImg.Width, overlayImg.Height),
            0, 0, overlayImg.Width, overlayImg.Height, GraphicsUnit.Pixel, attributes);
+        attributes.Dispose();
       }
       rectLayer1 = new Rectangle(Point.Empty, imgOverlay.Size);
       overlayGraph.DrawImage(imgOverlay, rectLayer1);
@@ -132,14 +134,14 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Data
     }
 
     /// <summary>
-    /// Maps the index to ImgType by the enum's declaration order, not by image-list key: 0 gives
-    /// Invalid and 1 gives NetworkCAN. Indexes at or past the number of names give Invalid.
+    /// Maps the index to ImgType by its image-list key: 0 gives NetworkCAN. Indexes outside the
+    /// list, such as -1, give Invalid.
     /// </summary>
     public ImgType GetImageType(Int32 nImageIndex)
     {
       // Get the type of it .. needed e.g. for checking icon on node showing
-      String[] aImageTypes = Enum.GetNames(typeof(ImgType));
-      if ((aImageTypes.Length > 0) && (nImageIndex < aImageTypes.Length))
+      StringCollection aImageTypes = mImages.Images.Keys;
+      if ((aImageTypes.Count > 0) && (nImageIndex >= 0) && (nImageIndex < aImageTypes.Count))
       {
         // so it could be still valid            
         String strTypeOfImage = aImageTypes[nImageIndex];

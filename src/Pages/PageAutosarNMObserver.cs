@@ -123,13 +123,15 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Pages
       }
       try
       {
-        Process inifileProcess = new Process();
-        inifileProcess.StartInfo = new ProcessStartInfo();
-        // With UseShellExecute, the file opens in the application associated with its extension.
-        // Any failure is reduced to one warning box.
-        inifileProcess.StartInfo.UseShellExecute = true;
-        inifileProcess.StartInfo.FileName = path;
-        inifileProcess.Start();
+        using (Process inifileProcess = new Process())
+        {
+          inifileProcess.StartInfo = new ProcessStartInfo();
+          // With UseShellExecute, the file opens in the application associated with its extension.
+          // Any failure is reduced to one warning box.
+          inifileProcess.StartInfo.UseShellExecute = true;
+          inifileProcess.StartInfo.FileName = path;
+          inifileProcess.Start();
+        }
       }
       catch (Exception)
       {
