@@ -124,13 +124,13 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Controls
       {
         for (int iInnerCounter = Nodes.Count - 1; iInnerCounter > iOuterCounter; iInnerCounter--)
         {
-          NodeBase XXXCurrNode = Nodes[iOuterCounter] as NodeBase;
-          NodeBase YYYNextNode = Nodes[iInnerCounter] as NodeBase;
-          Int32 iCompareResult = String.Compare(XXXCurrNode.Text, YYYNextNode.Text);
+          NodeBase currNode = Nodes[iOuterCounter] as NodeBase;
+          NodeBase nextNode = Nodes[iInnerCounter] as NodeBase;
+          Int32 iCompareResult = String.Compare(currNode.Text, nextNode.Text);
           if (iCompareResult > 0)
           {
-            Nodes[iOuterCounter] = YYYNextNode;
-            Nodes[iInnerCounter] = XXXCurrNode;
+            Nodes[iOuterCounter] = nextNode;
+            Nodes[iInnerCounter] = currNode;
           }
         }
       }
