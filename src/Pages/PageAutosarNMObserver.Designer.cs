@@ -54,7 +54,7 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Pages
             resources.ApplyResources(this.mShowDetails, "mShowDetails");
             this.mShowDetails.Name = "mShowDetails";
             this.mShowDetails.UseVisualStyleBackColor = true;
-            this.mShowDetails.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.mShowDetails.CheckedChanged += new System.EventHandler(this.mShowDetails_CheckedChanged);
             // 
             // columnHeader1
             // 

@@ -94,7 +94,7 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Pages
       mNodeCheckedListBox.Enabled = mAutosarNMEnabled.Checked;
     }
 
-    private void checkBox1_CheckedChanged(object sender, EventArgs e)
+    private void mShowDetails_CheckedChanged(object sender, EventArgs e)
     {
       if (mData.ShowAutosarNmObserverDetails != mShowDetails.Checked)
       {
