@@ -55,7 +55,7 @@ namespace Vector.CANalyzer.NMILConfigurationDialog.Pages
       for (int i=0;i<numberOfNodes;i++)
       {
         ListViewItem newItem = mNodeCheckedListBox.Items.Add(NMIL.NMILConfigurationDialog.Instance.NMILConfigurationDialogHelper.GetNodeName(mData.BusId, i));
-        newItem.Checked = NMIL.NMILConfigurationDialog.Instance.NMILConfigurationDialogHelper.IsObserverEnabledForNode(mData.BusId, i) ? true : false;
+        newItem.Checked = NMIL.NMILConfigurationDialog.Instance.NMILConfigurationDialogHelper.IsObserverEnabledForNode(mData.BusId, i);
       }
 
       // if observer not enabled, list of nodes should be disabled
